@@ -876,7 +876,7 @@ namespace VDR_Player
                 }
             }
 
-            string fileNameNoExt = dlg_setting.picPath + "\\" + Path.GetFileNameWithoutExtension(vlcControl_play.GetCurrentMedia().Title);
+            string fileNameNoExt = Path.Combine(dlg_setting.picPath, Path.GetFileNameWithoutExtension(vlcControl_play.GetCurrentMedia().Title));
             string dest = fileNameNoExt + string.Format("_{0}.png", GetVedioTime(vlcControl_play.Time, "", false));
 
             i = 1;

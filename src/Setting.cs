@@ -29,7 +29,7 @@ namespace VDR_Player
 
         private ScanCodeInput scanCodeInput = new ScanCodeInput();
 
-        private readonly string appSettingFile = Application.StartupPath + @"\Setting.ini";
+        private readonly string appSettingFile = Path.Combine(Application.StartupPath, "Setting.ini");
 
         private Dictionary<string, int> timeZoneDic_CN = new Dictionary<string, int>();
 

@@ -17,7 +17,7 @@ namespace VDR_Player
         [STAThread]
         static void Main()
         {
-            if (Environment.OSVersion.Version.Major >= 6)
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
             {
                 SetProcessDPIAware();
             }

@@ -150,7 +150,7 @@ namespace VDR_Player
         {
             FileName = fileName;
             _Type = type;
-            GPS_File = Path.GetDirectoryName(Path.GetDirectoryName(fileName)) + @"\SYSTEM\NMEA\" + Dcf_FilesInf.GetGPSFolderByMediaType(type) + @"\" + Path.GetFileNameWithoutExtension(fileName) + ".NMEA";
+            GPS_File = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(fileName)), "SYSTEM", "NMEA", Dcf_FilesInf.GetGPSFolderByMediaType(type), Path.GetFileNameWithoutExtension(fileName) + ".NMEA");
         }
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace VDR_Player
         public static string sysSettingFile = "";
         public static string GetSettingFile(string folder)
         {
-            return folder + @"\" + topFolderNameDic[TopFolderName.System] + @"\" + sysSettingFileName;
+            return Path.Combine(folder, topFolderNameDic[TopFolderName.System], sysSettingFileName);
         }
         public bool IsSettingFileExist
         {

@@ -8,7 +8,6 @@ namespace VDR_Player
     public partial class Form1 : Form, IMessageFilter
     {
         #region 变量定义
-        private MediaType _curMediaType;
 
         private String videoPlay_timeInf
         {
@@ -748,7 +747,6 @@ namespace VDR_Player
             }
         }
 
-        delegate void delg_StopMediaPlay();
         private void BK_StopMediaPlay()
         {
             this.Invoke(new delg_StopMediaPlay(this.StopMediaPlay));
@@ -814,11 +812,11 @@ namespace VDR_Player
                 return;
             if (IntPtr.Size == 4)
             {
-                e.VlcLibDirectory = new System.IO.DirectoryInfo(System.IO.Path.GetFullPath(Application.StartupPath + "\\libvlc\\" + "win-x86" + "\\"));
+                e.VlcLibDirectory = new System.IO.DirectoryInfo(System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "libvlc", "win-x86")));
             }
             else
             {
-                e.VlcLibDirectory = new System.IO.DirectoryInfo(System.IO.Path.GetFullPath(Application.StartupPath + "\\libvlc\\" + "win-x64" + "\\"));
+                e.VlcLibDirectory = new System.IO.DirectoryInfo(System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "libvlc", "win-x64")));
             }
 
             if (e.VlcLibDirectory.Exists == false)

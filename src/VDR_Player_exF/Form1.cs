@@ -180,7 +180,6 @@ namespace VDR_Player
 
         private bool isPlayStopClick = false;
 
-        private long vlc_updateTime;
 
         private volatile bool userStop = false;
         #endregion
@@ -327,7 +326,7 @@ namespace VDR_Player
         #region 地图控件
         private List<MapView.Trace> map_traceList = new List<MapView.Trace>();
 
-        private readonly string map_libPath = Application.StartupPath + "\\mapwebapp\\index.html";
+        private readonly string map_libPath = Path.Combine(Application.StartupPath, "mapwebapp", "index.html");
         private bool _mapExpand = true;
 
         private readonly int map_defaultZLevel = 15;
@@ -352,7 +351,6 @@ namespace VDR_Player
 
         #region GPS绘图
         // 记录是否进行PictureBox中图片刷新
-        private bool _needUpdateTime = false;
         #endregion
 
         #endregion

@@ -7,9 +7,9 @@ using System.Windows.Forms;
 
 namespace VDR_Player {
     public partial class Form1 : Form, IMessageFilter {
-        public static readonly string appTempFolder = Path.GetTempPath() +  "DVR_Viewer_for_App\\";
-        public static readonly string ffmpegExePath = Application.StartupPath + "\\ffmpeg\\ffmpeg.exe";
-        public static readonly string thumbnailFolder = appTempFolder + "\\Thumbnails\\";
+        public static readonly string appTempFolder = Path.Combine(Path.GetTempPath(), "DVR_Viewer_for_App") + Path.DirectorySeparatorChar;
+        public static readonly string ffmpegExePath = Path.Combine(Application.StartupPath, "ffmpeg", "ffmpeg.exe");
+        public static readonly string thumbnailFolder = Path.Combine(appTempFolder, "Thumbnails") + Path.DirectorySeparatorChar;
         public static readonly string thumbnailTempFile = thumbnailFolder + "ThumbnailSnap.png";
 
         private class VideoFileInf {

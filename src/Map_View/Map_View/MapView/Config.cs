@@ -1,4 +1,5 @@
 using CefSharp.WinForms;
+using System.IO;
 using System.Windows.Forms;
 
 namespace MapView
@@ -15,7 +16,7 @@ namespace MapView
         public static int fullViewZLevel = 8;
 
         // 地图资源库的地址
-        public static string mapWebAppPath = string.Format(@"{0}\mapwebapp\index.html", Application.StartupPath);
+        public static string mapWebAppPath = Path.Combine(Application.StartupPath, "mapwebapp", "index.html");
 	    // 默认语言
 		public static Language defaultLanguage = Language.JAPANESE;
 

@@ -14,14 +14,12 @@ using System.IO;
 using Vlc.DotNet.Forms;
 using Vlc.DotNet.Core.Interops.Signatures;
 using Vlc.DotNet.Core;
-using Client_CmdCode;
 
 using SharpKml.Engine;
 using SharpKml.Base;
 using SharpKml.Dom;
 using System.Resources;
 
-using  ChinaProtocol;
 using MapView;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
