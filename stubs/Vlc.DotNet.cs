@@ -1,7 +1,9 @@
 // Stand-in for Vlc.DotNet (Vlc.DotNet.Forms, Vlc.DotNet.Core): only the members VDR_Player calls, played by LibVLCSharp over the system libvlc.
 using System;
+using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using LibVLCSharp.Shared;
 using Vlc.DotNet.Core;
@@ -160,6 +162,8 @@ namespace Vlc.DotNet.Forms
     {
         private LibVLC libVLC;
         private MediaPlayer player;
+        // VLC's events, raised in order on a thread of the control's own: a VLC thread never waits for a handler's Invoke
+        private readonly BlockingCollection<Action> events = new BlockingCollection<Action>();
 
         public DirectoryInfo VlcLibDirectory { get; set; }
 
@@ -218,10 +222,17 @@ namespace Vlc.DotNet.Forms
             {
                 player.XWindow = (uint)Handle;
             }
-            player.TimeChanged += (s, e) => OnTimeChanged(e.Time);
-            player.Playing += (s, e) => Playing?.Invoke(this, new VlcMediaPlayerPlayingEventArgs());
-            player.Paused += (s, e) => Paused?.Invoke(this, new VlcMediaPlayerPausedEventArgs());
-            player.Stopped += (s, e) => Stopped?.Invoke(this, new VlcMediaPlayerStoppedEventArgs());
+            player.TimeChanged += (s, e) => events.Add(() => OnTimeChanged(e.Time));
+            player.Playing += (s, e) => events.Add(() => Playing?.Invoke(this, new VlcMediaPlayerPlayingEventArgs()));
+            player.Paused += (s, e) => events.Add(() => Paused?.Invoke(this, new VlcMediaPlayerPausedEventArgs()));
+            player.Stopped += (s, e) => events.Add(() => Stopped?.Invoke(this, new VlcMediaPlayerStoppedEventArgs()));
+            new Thread(() =>
+            {
+                foreach (var raise in events.GetConsumingEnumerable())
+                {
+                    raise();
+                }
+            }) { IsBackground = true }.Start();
             VlcMediaPlayer = new VlcMediaPlayer(player);
         }
         #endregion
@@ -301,6 +312,7 @@ namespace Vlc.DotNet.Forms
             {
                 player.Dispose();
                 libVLC.Dispose();
+                events.CompleteAdding();
                 player = null;
             }
             base.Dispose(disposing);

@@ -608,7 +608,7 @@ namespace VDR_Player
                     }
 
                     if (!string.IsNullOrEmpty(regValueStr))
-                        appHtmlPath = regValueStr + @"\Bin\mapwebapp\index.html";
+                        appHtmlPath = Path.Combine(regValueStr, "Bin", "mapwebapp", "index.html");
 
 
                 }

@@ -1,0 +1,113 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CefSharp.WinForms;
+using MapView;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace VDR_Player.Tests
+{
+    /// <summary>
+    /// The map: the traces MapView.View hands to the page, read from the scripts the browser stand-in records.
+    /// </summary>
+    public class MapTests
+    {
+        // Form1.Map_Init's colours, one per day
+        static readonly Color[] DayColors =
+        {
+            Color.FromArgb(0, 0, 255), Color.FromArgb(255, 0, 0), Color.FromArgb(0, 128, 0), Color.FromArgb(255, 255, 255),
+            Color.FromArgb(255, 0, 255), Color.FromArgb(173, 216, 230), Color.FromArgb(255, 255, 0)
+        };
+
+        static MapView.View NewView(out ChromiumWebBrowser browser)
+        {
+            var panel = new Panel();
+            var view = new MapView.View(panel, DayColors, MapView.Language.ENGLISH, Form1.appTempFolder + "webcache", Path.Combine(Application.StartupPath, "mapwebapp", "index.html"));
+            browser = (ChromiumWebBrowser)panel.Controls[0];
+            return view;
+        }
+
+        static JArray LastAddTrace(ChromiumWebBrowser browser)
+        {
+            lock (browser.Scripts)
+            {
+                string s = browser.Scripts.Last(x => x.StartsWith("addTrace("));
+                return JArray.Parse(s.Substring("addTrace(".Length, s.Length - "addTrace()".Length));
+            }
+        }
+
+        static long Ms(DateTime local)
+        {
+            return (long)(local.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
+        }
+
+        static Trace DayTrace(long id, DateTime start)
+        {
+            var group = new Group { gpsInfos = new[] { TestCard.Point(35.65f, 139.74f) }, events = new Event[0] };
+            return new Trace { id = id, traceRecordTimestamp = Ms(start), groups = new Hashtable { { GroupType.FRONT, group } } };
+        }
+
+        static string ColorOf(JToken trace)
+        {
+            Color c = DayColors.First(x => (string)trace["color"] == string.Format("{0}, {1}, {2}", x.R, x.G, x.B));
+            return Array.IndexOf(DayColors, c).ToString();
+        }
+
+        [Fact]
+        public void RecordingCrossingMidnightIsSplitAfterItsInvalidPointsAreDropped()
+        {
+            using (var card = new TestCard())
+            {
+                // 23:59:57 + 24 points of 250 ms: midnight at the 13th point; points 2 and 3 invalid
+                var points = Enumerable.Range(0, 24).Select(i => TestCard.Point(35.66f + i * 0.0004f, 139.75f + i * 0.0006f, i != 1 && i != 2)).ToArray();
+                card.AddGps("NORMAL", "20240501235957_Front.mp4", points);
+                var dvrFile = new DVR_File(card.AddFile("NORMAL", "20240501235957_Front.mp4"), MediaType.Normal);
+                dvrFile.LoadGpsData(true);
+
+                // the trace as Form1.Map_AddGpsTrace makes it
+                var group = new Group { gpsInfos = dvrFile.GpsInfList.ToArray(), events = new Event[0] };
+                var trace = new Trace { id = 0, traceRecordTimestamp = Ms(dvrFile.LogTime), groups = new Hashtable { { GroupType.FRONT, group } } };
+                var view = NewView(out var browser);
+                view.AddTrace(new[] { trace });
+
+                JArray sent = LastAddTrace(browser);
+                Assert.Equal(2, sent.Count);
+                JArray before = (JArray)sent[0]["groups"]["FRONT"]["gpsInfos"], after = (JArray)sent[1]["groups"]["FRONT"]["gpsInfos"];
+                Assert.Equal(11, before.Count);
+                Assert.All(before.Concat(after), p => Assert.True((bool)p["enable"]));
+                Assert.Equal(TimeSpan.FromSeconds(3), TimeSpan.Parse((string)before.Last["time"]));
+                Assert.Equal(TimeSpan.FromSeconds(3), TimeSpan.Parse((string)after.First["time"]));
+                Assert.Equal(12, after.Count);
+                Assert.Equal(new long[] { 0, 0 }, sent.Select(t => (long)t["originTraceId"]));
+                Assert.Equal(new[] { 0, 1 }, sent.Select(t => (int)t["source"]));
+                Assert.Equal(Ms(new DateTime(2024, 5, 2)), (long)sent[1]["traceRecordTimestamp"]);
+                Assert.Equal(new[] { "0", "1" }, sent.Select(ColorOf));
+            }
+        }
+
+        [Fact]
+        public void TracesAreColouredByDayFromTheFirstTracesDay()
+        {
+            var day0 = new DateTime(2024, 5, 1, 10, 0, 0);
+            var view = NewView(out var browser);
+
+            // as backgroundWorker_loadGps: the card's first day set first, then batches in any order
+            view.SetFirstTraceDateTime(Ms(day0.Date));
+            view.AddTrace(new[] { DayTrace(0, day0.AddDays(1)) });
+            Assert.Equal(new[] { "1" }, LastAddTrace(browser).Select(ColorOf));
+            view.AddTrace(new[] { DayTrace(1, day0.AddDays(8)), DayTrace(2, day0) });
+            Assert.Equal(new[] { "1", "0" }, LastAddTrace(browser).Select(ColorOf));
+
+            // after removing all, the earliest trace of the next batch is the first day; earlier days wrap round
+            view.RemoveAllTrace();
+            view.AddTrace(new[] { DayTrace(3, day0.AddDays(5)), DayTrace(4, day0.AddDays(3)) });
+            Assert.Equal(new[] { "2", "0" }, LastAddTrace(browser).Select(ColorOf));
+            view.AddTrace(new[] { DayTrace(5, day0.AddDays(2)) });
+            Assert.Equal(new[] { "6" }, LastAddTrace(browser).Select(ColorOf));
+        }
+    }
+}
