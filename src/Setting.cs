@@ -1751,8 +1751,8 @@ namespace VDR_Player
                 }
             }
             string newStr = "";
-            string strText = textBox_wifi_ssid.Text;
-            int currIndex = textBox_wifi_ssid.SelectionStart;
+            string strText = textBox_wifi_password.Text;
+            int currIndex = textBox_wifi_password.SelectionStart;
             for (int i = 0; i < strText.Length; i++)
             {
                 if (char.IsDigit(strText[i]))
@@ -1775,7 +1775,7 @@ namespace VDR_Player
 
             if (strText.Length != newStr.Length)
             {
-                textBox_wifi_ssid.Text = newStr;
+                textBox_wifi_password.Text = newStr;
                 currIndex -= strText.Length - newStr.Length;
                 if (currIndex < 0)
                 {
@@ -1785,7 +1785,7 @@ namespace VDR_Player
                 {
                     currIndex = newStr.Length;
                 }
-                textBox_wifi_ssid.SelectionStart = currIndex;
+                textBox_wifi_password.SelectionStart = currIndex;
             }
         }
 
