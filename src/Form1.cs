@@ -544,6 +544,7 @@ namespace VDR_Player
         void InitialUserZoom(Image img)
         {
             userZoomPicBox.Size = vlcControl_play.Size;
+            userZoomPicBox.Location = vlcControl_play.Location;
 
             userZoomPicBox.Image = img;
             userZoomPicBox.SizeMode = PictureBoxSizeMode.Zoom;
@@ -1112,7 +1113,7 @@ namespace VDR_Player
         {
             if ((string.IsNullOrEmpty(curLoadFolderPath) == false) && (Directory.Exists(curLoadFolderPath) == false))
             {
-                curLoadFolderPath = "";
+                LoadFolder("");
 
                 vlcControl_play.ResetMedia();
                 curPlayMediaInf = null;

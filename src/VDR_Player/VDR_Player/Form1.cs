@@ -223,7 +223,7 @@ namespace VDR_Player {
             Image img = null;
             try {
                 if (File.Exists(file)) {
-                    Stream stream = File.Open(file, FileMode.Open);
+                    Stream stream = File.Open(file, FileMode.Open, FileAccess.Read);
                     if (stream.Length > 0) {
                         img = Image.FromStream(stream);
                     }
