@@ -303,6 +303,8 @@ namespace Vlc.DotNet.Forms
         public void Stop()
         {
             player.Stop();
+            // VLC drew into this window itself: show the background again, as when VLC's own video window closes
+            Invalidate();
         }
         #endregion
 
