@@ -104,13 +104,8 @@ namespace SharpKml.Dom
     }
 
     /// <summary> constructed by SaveToKMx but never filled or written </summary>
-    public class LineString : Geometry
+    public class LineString
     {
-        internal override void Write(XmlWriter writer)
-        {
-            writer.WriteStartElement("LineString", Namespace);
-            writer.WriteEndElement();
-        }
     }
 
     /// <summary> constructed by SaveToKMx but never filled or written </summary>

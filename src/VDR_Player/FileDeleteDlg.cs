@@ -31,13 +31,8 @@ namespace VDR_Player
             timer_flash.Start();
         }
 
-        public void CloseForm()
-        {
-            EndDeleteMode();
-        }
-
         /// <summary> 清除选框, 结束非模态状态, 隐藏 (不释放) </summary>
-        private void EndDeleteMode()
+        public void CloseForm()
         {
             Program.form1.ClearSelectBox();
             Program.form1.curUnModDlgState = Form1.UnModDlgState.None;
@@ -47,12 +42,12 @@ namespace VDR_Player
         private void Button_OK_Click(object sender, EventArgs e)
         {
             Program.form1.FileDelete();
-            EndDeleteMode();
+            CloseForm();
         }
 
         private void Button_cancel_Click(object sender, EventArgs e)
         {
-            EndDeleteMode();
+            CloseForm();
         }
 
         private void FileDeleteDlg_FormClosing(object sender, FormClosingEventArgs e)
@@ -60,7 +55,7 @@ namespace VDR_Player
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
-                EndDeleteMode();
+                CloseForm();
             }
         }
 

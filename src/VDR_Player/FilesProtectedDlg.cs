@@ -30,13 +30,8 @@ namespace VDR_Player
             timer_flash.Start();
         }
 
-        public void CloseForm()
-        {
-            EndProtectMode();
-        }
-
         /// <summary> 隐藏锁标记, 结束非模态状态, 隐藏 (不释放) </summary>
-        private void EndProtectMode()
+        public void CloseForm()
         {
             Program.form1.UpdateFileProtectGUI(false);
             Program.form1.curUnModDlgState = Form1.UnModDlgState.None;
@@ -45,7 +40,7 @@ namespace VDR_Player
 
         private void Button_close_Click(object sender, EventArgs e)
         {
-            EndProtectMode();
+            CloseForm();
         }
 
         private void FilesProtectedDlg_FormClosing(object sender, FormClosingEventArgs e)
@@ -53,7 +48,7 @@ namespace VDR_Player
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
-                EndProtectMode();
+                CloseForm();
             }
         }
 

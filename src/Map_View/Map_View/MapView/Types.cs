@@ -10,8 +10,7 @@ namespace MapView
     public enum Language
     {
         JAPANESE,
-        ENGLISH,
-        CHINESE
+        ENGLISH
     }
 
     /// <summary>
