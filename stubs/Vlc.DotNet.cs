@@ -30,12 +30,6 @@ namespace Vlc.DotNet.Core
     #region Event args
     public class VlcMediaPlayerTimeChangedEventArgs : EventArgs
     {
-        public VlcMediaPlayerTimeChangedEventArgs(long newTime)
-        {
-            NewTime = newTime;
-        }
-
-        public long NewTime { get; private set; }
     }
 
     public class VlcMediaPlayerPlayingEventArgs : EventArgs
@@ -180,7 +174,7 @@ namespace Vlc.DotNet.Forms
 
         public void OnTimeChanged(long newTime)
         {
-            TimeChanged?.Invoke(this, new VlcMediaPlayerTimeChangedEventArgs(newTime));
+            TimeChanged?.Invoke(this, new VlcMediaPlayerTimeChangedEventArgs());
         }
         #endregion
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace VDR_Player
 {
     /// <summary>
-    /// Volume slider, vertical when taller than wide (top = 100), else horizontal
+    /// Volume slider, vertical (top = 100)
     /// </summary>
     public partial class DC_VolCtrl : UserControl
     {
@@ -48,11 +48,6 @@ namespace VDR_Player
 
         #endregion
 
-        private bool IsVertical
-        {
-            get { return ClientSize.Height > ClientSize.Width; }
-        }
-
         // knob diameter, the track runs between knob radius margins
         private int KnobSize
         {
@@ -61,7 +56,7 @@ namespace VDR_Player
 
         private int TrackLength
         {
-            get { return (IsVertical ? ClientSize.Height : ClientSize.Width) - KnobSize; }
+            get { return ClientSize.Height - KnobSize; }
         }
 
         #region Mouse
@@ -70,7 +65,7 @@ namespace VDR_Player
 
         private void SetFromMouse(Point p)
         {
-            int pos = IsVertical ? ClientSize.Height - p.Y : p.X;
+            int pos = ClientSize.Height - p.Y;
             int percent = Math.Max(0, Math.Min(100, (pos - KnobSize / 2) * 100 / TrackLength));
             if (percent != _VolPercent)
             {
@@ -112,21 +107,10 @@ namespace VDR_Player
             int k = KnobSize;
             int w = Math.Max(2, k / 3);
             int done = VolPercent * TrackLength / 100;
-            Rectangle track, level, knob;
-            if (IsVertical)
-            {
-                int x = (ClientSize.Width - w) / 2;
-                track = new Rectangle(x, k / 2, w, TrackLength);
-                level = new Rectangle(x, k / 2 + TrackLength - done, w, done);
-                knob = new Rectangle((ClientSize.Width - k) / 2, TrackLength - done, k - 1, k - 1);
-            }
-            else
-            {
-                int y = (ClientSize.Height - w) / 2;
-                track = new Rectangle(k / 2, y, TrackLength, w);
-                level = new Rectangle(k / 2, y, done, w);
-                knob = new Rectangle(done, (ClientSize.Height - k) / 2, k - 1, k - 1);
-            }
+            int x = (ClientSize.Width - w) / 2;
+            Rectangle track = new Rectangle(x, k / 2, w, TrackLength);
+            Rectangle level = new Rectangle(x, k / 2 + TrackLength - done, w, done);
+            Rectangle knob = new Rectangle((ClientSize.Width - k) / 2, TrackLength - done, k - 1, k - 1);
             e.Graphics.FillRectangle(Brushes.DimGray, track);
             e.Graphics.FillRectangle(Brushes.DodgerBlue, level);
             if (VolCtrlVisiable)
