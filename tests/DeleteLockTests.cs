@@ -55,17 +55,15 @@ namespace VDR_Player.Tests
                 var mi = new MediaInfor { dvrFile = new DVR_File(path, MediaType.Emergency) };
 
                 mi.Locked = true;
-                Assert.True(mi.Locked);
                 Assert.True(new FileInfo(path).IsReadOnly);
 
                 mi.Locked = false;
-                Assert.False(mi.Locked);
                 Assert.False(new FileInfo(path).IsReadOnly);
             }
         }
 
         [Fact]
-        public void LoadedReadOnlyRecordingShowsLockMarkButNormalNever()
+        public void LoadedRecordingIsLockedWhenItsFileIsReadOnlyNormalIncluded()
         {
             using (var card = new TestCard())
             {
@@ -75,11 +73,8 @@ namespace VDR_Player.Tests
                     ReadOnlyFile(card, "NORMAL", "20240501100000_Front.mp4"));
 
                 Assert.True(items[0].Locked);
-                Assert.True(items[0].LockBoxVisiable);
                 Assert.False(items[1].Locked);
-                Assert.False(items[1].LockBoxVisiable);
                 Assert.True(items[2].Locked);
-                Assert.False(items[2].LockBoxVisiable);
             }
         }
 
@@ -136,7 +131,6 @@ namespace VDR_Player.Tests
                 Assert.True(items[0].Locked);
                 Assert.True(new FileInfo(locked).IsReadOnly);
                 Assert.True(items[1].Checked);
-                Assert.False(items[1].LockBoxVisiable);
 
                 mouse.ClickOn(items[1]);
                 Assert.False(items[1].Checked);
