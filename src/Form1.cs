@@ -533,7 +533,10 @@ namespace VDR_Player
             Stream s = File.Open(imageFile, FileMode.Open);
             if (s.Length > 0)
             {
-                img = Image.FromStream(s);
+                using (Image streamImg = Image.FromStream(s))
+                {
+                    img = new Bitmap(streamImg);
+                }
             }
 
             s.Close();

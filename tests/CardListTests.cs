@@ -187,6 +187,13 @@ namespace VDR_Player.Tests
                 f.LoadGpsData(false);
                 Assert.Equal(2, f.GpsInfList.Count);
 
+                // read while the file is open for reading elsewhere
+                using (File.OpenRead(gps))
+                {
+                    f.LoadGpsData();
+                    Assert.Equal(3, f.GpsInfList.Count);
+                }
+
                 card.AddGps("EVENT", "20240501104000_Front.mp4", off);
                 f = new DVR_File(card.AddFile("EVENT", "20240501104000_Front.mp4"), MediaType.Emergency);
                 f.LoadGpsData();

@@ -1,8 +1,11 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CefSharp.WinForms;
 using MapView;
@@ -86,6 +89,49 @@ namespace VDR_Player.Tests
                 Assert.Equal(new[] { 0, 1 }, sent.Select(t => (int)t["source"]));
                 Assert.Equal(Ms(new DateTime(2024, 5, 2)), (long)sent[1]["traceRecordTimestamp"]);
                 Assert.Equal(new[] { "0", "1" }, sent.Select(ColorOf));
+            }
+        }
+
+        [Fact]
+        public void FrontAndRearGroupsAreSplitEachAtItsOwnMidnightPoint()
+        {
+            // 23:59:57: front 24 points (midnight at the 13th), rear 8 points, all before midnight
+            var front = new Group { gpsInfos = Enumerable.Range(0, 24).Select(i => new GpsInf { enable = true, time = TimeSpan.FromMilliseconds(250 * i) }).ToArray(), events = new Event[0] };
+            var rear = new Group { gpsInfos = front.gpsInfos.Take(8).ToArray(), events = new Event[0] };
+            var trace = new Trace { id = 0, traceRecordTimestamp = Ms(new DateTime(2024, 5, 1, 23, 59, 57)), groups = new Hashtable { { GroupType.FRONT, front }, { GroupType.REAR, rear } } };
+            var view = NewView(out var browser);
+            view.AddTrace(new[] { trace });
+
+            JArray sent = LastAddTrace(browser);
+            Assert.Equal(2, sent.Count);
+            Assert.Equal(13, ((JArray)sent[0]["groups"]["FRONT"]["gpsInfos"]).Count);
+            Assert.Equal(12, ((JArray)sent[1]["groups"]["FRONT"]["gpsInfos"]).Count);
+            Assert.Equal(8, ((JArray)sent[0]["groups"]["REAR"]["gpsInfos"]).Count);
+            Assert.Null(sent[1]["groups"]["REAR"]);
+        }
+
+        [Fact]
+        public void EachRecordingsTraceIsFiledUnderItsOwnCamera()
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            using (var card = new TestCard())
+            {
+                // Form1 exists only behind its licence check: an object of it with the fields Map_AddGpsTrace uses
+                var form1 = (Form1)FormatterServices.GetUninitializedObject(typeof(Form1));
+                GC.SuppressFinalize(form1);
+                var traces = new List<Trace>();
+                typeof(Form1).GetField("map_traceList", Any).SetValue(form1, traces);
+                typeof(Form1).GetField("map_fistValidPlace", Any).SetValue(form1, new GpsInf());
+                form1.mapIdMediaInfDic = new Dictionary<long, MediaInfor>();
+                foreach (string name in new[] { "20240501100000_Front.mp4", "20240501101000_Rear.mp4" })
+                {
+                    card.AddGps("EVENT", name, TestCard.Point(35.65f, 139.74f));
+                    var mi = new MediaInfor { dvrFile = new DVR_File(card.AddFile("EVENT", name), MediaType.Emergency) };
+                    mi.dvrFile.Thumbnail = new Bitmap(1, 1);
+                    typeof(Form1).GetMethod("Map_AddGpsTrace", Any).Invoke(form1, new object[] { MediaType.Emergency, mi });
+                }
+
+                Assert.Equal(new[] { GroupType.FRONT, GroupType.REAR }, traces.Select(t => t.groups.Keys.Cast<GroupType>().Single()).ToArray());
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -136,6 +137,18 @@ namespace VDR_Player.Tests
             finally
             {
                 LastVol = saved;
+            }
+        }
+
+        [Fact]
+        public void ButtonImageModeIsWrittenByTheDesignerOnlyWhenItDiffersFromANewButtons()
+        {
+            PropertyDescriptor imageMode = TypeDescriptor.GetProperties(typeof(DC_Button))["ImageMode"];
+            using (var button = new DC_Button())
+            {
+                Assert.False(imageMode.ShouldSerializeValue(button));
+                button.ImageMode = ImageLayout.Stretch;
+                Assert.True(imageMode.ShouldSerializeValue(button));
             }
         }
     }

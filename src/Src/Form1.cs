@@ -123,11 +123,11 @@ namespace VDR_Player
 
                 if (dvrFile.CamIsRear)
                 {
-                    groups.Add(MapView.GroupType.FRONT, gr);
+                    groups.Add(MapView.GroupType.REAR, gr);
                 }
                 else
                 {
-                    groups.Add(MapView.GroupType.REAR, gr);
+                    groups.Add(MapView.GroupType.FRONT, gr);
                 }
 
                 MapView.Trace tr = new MapView.Trace() { id = identity, traceRecordTimestamp = long.Parse(timeStamp), groups = groups };

@@ -226,7 +226,7 @@ namespace VDR_Player
                 {
                     try
                     {
-                        BinaryReader stream = new BinaryReader(File.Open(GPS_File, FileMode.Open));
+                        BinaryReader stream = new BinaryReader(File.OpenRead(GPS_File));
 
                         try
                         {

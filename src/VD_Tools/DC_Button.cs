@@ -139,7 +139,7 @@ namespace VDR_Player
             set { label1.TextAlign = value; }
         }
 
-        [DefaultValue(ImageLayout.Stretch)]
+        [DefaultValue(ImageLayout.Tile)]
         public ImageLayout ImageMode
         {
             get { return this.BackgroundImageLayout; }

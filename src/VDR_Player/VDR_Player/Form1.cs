@@ -225,7 +225,9 @@ namespace VDR_Player {
                 if (File.Exists(file)) {
                     Stream stream = File.Open(file, FileMode.Open, FileAccess.Read);
                     if (stream.Length > 0) {
-                        img = Image.FromStream(stream);
+                        using (Image streamImg = Image.FromStream(stream)) {
+                            img = new Bitmap(streamImg);
+                        }
                     }
                     stream.Close();
                     return img;

@@ -308,19 +308,26 @@ namespace MapView
                         if (entry.Key.Equals(GroupType.FRONT))
                         {
                             Group temp = (Group)entry.Value;
+                            // 每组按自身的GPS点截断；未跨天的组整体归入第一部分
+                            int groupCutIndex = IsCrossDay(new Trace() { traceRecordTimestamp = trace.traceRecordTimestamp, groups = new Hashtable() { { entry.Key, temp } } });
+                            if (groupCutIndex < 0)
+                            {
+                                item1Gpsinfos.Add(GroupType.FRONT, temp);
+                                continue;
+                            }
 
                             Group item1Group = new Group()
                             {
                                 titles = temp.titles,
                                 events = temp.events,
                                 departureImg = temp.departureImg,
-                                gpsInfos = (temp.gpsInfos.ToList().Skip(0).Take(cutIndex + 0)).ToArray()
+                                gpsInfos = (temp.gpsInfos.ToList().Skip(0).Take(groupCutIndex + 0)).ToArray()
                             };
                             Group item2Group = new Group()
                             {
                                 titles = temp.titles,
                                 events = temp.events,
-                                gpsInfos = (temp.gpsInfos.ToList().Skip(cutIndex - 1).Take(temp.gpsInfos.ToList().Count)).ToArray()
+                                gpsInfos = (temp.gpsInfos.ToList().Skip(groupCutIndex - 1).Take(temp.gpsInfos.ToList().Count)).ToArray()
                             };
 
                             item2StartTime = item2Group.gpsInfos[0].time;
@@ -331,19 +338,26 @@ namespace MapView
                         if (entry.Key.Equals(GroupType.REAR))
                         {
                             Group temp = (Group)entry.Value;
+                            // 每组按自身的GPS点截断；未跨天的组整体归入第一部分
+                            int groupCutIndex = IsCrossDay(new Trace() { traceRecordTimestamp = trace.traceRecordTimestamp, groups = new Hashtable() { { entry.Key, temp } } });
+                            if (groupCutIndex < 0)
+                            {
+                                item1Gpsinfos.Add(GroupType.REAR, temp);
+                                continue;
+                            }
 
                             Group item1Group = new Group()
                             {
                                 titles = temp.titles,
                                 events = temp.events,
                                 departureImg = temp.departureImg,
-                                gpsInfos = (temp.gpsInfos.ToList().Skip(0).Take(cutIndex + 0)).ToArray()
+                                gpsInfos = (temp.gpsInfos.ToList().Skip(0).Take(groupCutIndex + 0)).ToArray()
                             };
                             Group item2Group = new Group()
                             {
                                 titles = temp.titles,
                                 events = temp.events,
-                                gpsInfos = (temp.gpsInfos.ToList().Skip(cutIndex - 1).Take(temp.gpsInfos.ToList().Count)).ToArray()
+                                gpsInfos = (temp.gpsInfos.ToList().Skip(groupCutIndex - 1).Take(temp.gpsInfos.ToList().Count)).ToArray()
                             };
 
                             item2StartTime = item2Group.gpsInfos[0].time;
