@@ -305,16 +305,17 @@ namespace MapView
                     TimeSpan item2StartTime = new TimeSpan();
                     foreach (DictionaryEntry entry in trace.groups)
                     {
+                        // 每组按自身的GPS点截断；未跨天的组整体归入第一部分
+                        int groupCutIndex = IsCrossDay(new Trace() { traceRecordTimestamp = trace.traceRecordTimestamp, groups = new Hashtable() { { entry.Key, entry.Value } } });
+                        if (groupCutIndex < 0)
+                        {
+                            item1Gpsinfos.Add(entry.Key, entry.Value);
+                            continue;
+                        }
+
                         if (entry.Key.Equals(GroupType.FRONT))
                         {
                             Group temp = (Group)entry.Value;
-                            // 每组按自身的GPS点截断；未跨天的组整体归入第一部分
-                            int groupCutIndex = IsCrossDay(new Trace() { traceRecordTimestamp = trace.traceRecordTimestamp, groups = new Hashtable() { { entry.Key, temp } } });
-                            if (groupCutIndex < 0)
-                            {
-                                item1Gpsinfos.Add(GroupType.FRONT, temp);
-                                continue;
-                            }
 
                             Group item1Group = new Group()
                             {
@@ -338,13 +339,6 @@ namespace MapView
                         if (entry.Key.Equals(GroupType.REAR))
                         {
                             Group temp = (Group)entry.Value;
-                            // 每组按自身的GPS点截断；未跨天的组整体归入第一部分
-                            int groupCutIndex = IsCrossDay(new Trace() { traceRecordTimestamp = trace.traceRecordTimestamp, groups = new Hashtable() { { entry.Key, temp } } });
-                            if (groupCutIndex < 0)
-                            {
-                                item1Gpsinfos.Add(GroupType.REAR, temp);
-                                continue;
-                            }
 
                             Group item1Group = new Group()
                             {
