@@ -22,7 +22,7 @@ using Application = System.Windows.Forms.Application;
 using Label = System.Windows.Forms.Label;
 using Panel = System.Windows.Forms.Panel;
 using ColorDialog = System.Windows.Forms.ColorDialog;
-using VlcShow = Vlc.DotNet.Forms.VlcControl;
+using VlcControl = Vlc.DotNet.Forms.VlcControl;
 
 
 
@@ -232,7 +232,7 @@ namespace VDR_Player
 
 
         #region VLC
-        private VlcShow vlcControl_play;
+        private VlcControl vlcControl_play;
         private readonly string[] vlcPlayGlobalParams = new string[]
         {
                 //硬解码
