@@ -29,12 +29,12 @@ namespace MapView
             // A请求Json转换成Object
             EventCallback obj = Newtonsoft.Json.JsonConvert.DeserializeObject<EventCallback>(json);
             //实例化一个哈希表，传给外部调用程序
-            Hashtable paramList = new Hashtable();
-            paramList.Add("eventType", obj.eventType);
-            paramList.Add("eventId", obj.eventId);
+            Hashtable eventParams = new Hashtable();
+            eventParams.Add("eventType", obj.eventType);
+            eventParams.Add("eventId", obj.eventId);
 
             MapEventClick mapEventClick = new MapEventClick();
-            mapEventClick.Process(paramList, mapEventClick.OnMapEventClick);
+            mapEventClick.Process(eventParams, mapEventClick.OnMapEventClick);
         }
     }
 

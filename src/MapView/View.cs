@@ -283,7 +283,7 @@ namespace MapView
                 //  删除GPS无效的点
                 Trace trace = RemoveGpsDisable(traces[i]);
                 // 判断该原始轨迹是否跨天，截断原始轨迹生成两条子轨迹
-                int cutIndex = IsCrossDay(trace);
+                int cutIndex = GetCrossDayIndex(trace);
 
                 // 若该轨迹跨天，截断成两个轨迹；若不跨天，则将其颜色修改（按天着色，轨迹记录的第一天所在天对应到第一个颜色，…以此类推直到最后一种颜色，如果后天天时间差超过颜色种类，则重新从第一中颜色开始设定）
                 if (cutIndex > 0)
@@ -300,16 +300,16 @@ namespace MapView
 
                     //跨天轨迹第二部分
                     Trace item2 = new Trace();
-                    Hashtable item1Gpsinfos = new Hashtable();
-                    Hashtable item2Gpsinfos = new Hashtable();
+                    Hashtable item1Groups = new Hashtable();
+                    Hashtable item2Groups = new Hashtable();
                     TimeSpan item2StartTime = new TimeSpan();
                     foreach (DictionaryEntry entry in trace.groups)
                     {
                         // 每组按自身的GPS点截断；未跨天的组整体归入第一部分
-                        int groupCutIndex = IsCrossDay(new Trace() { traceRecordTimestamp = trace.traceRecordTimestamp, groups = new Hashtable() { { entry.Key, entry.Value } } });
+                        int groupCutIndex = GetCrossDayIndex(new Trace() { traceRecordTimestamp = trace.traceRecordTimestamp, groups = new Hashtable() { { entry.Key, entry.Value } } });
                         if (groupCutIndex < 0)
                         {
-                            item1Gpsinfos.Add(entry.Key, entry.Value);
+                            item1Groups.Add(entry.Key, entry.Value);
                             continue;
                         }
 
@@ -333,8 +333,8 @@ namespace MapView
 
                             item2StartTime = item2Group.gpsInfos[0].time;
 
-                            item1Gpsinfos.Add(GroupType.FRONT, item1Group);
-                            item2Gpsinfos.Add(GroupType.FRONT, item2Group);
+                            item1Groups.Add(GroupType.FRONT, item1Group);
+                            item2Groups.Add(GroupType.FRONT, item2Group);
                         }
                         if (entry.Key.Equals(GroupType.REAR))
                         {
@@ -356,8 +356,8 @@ namespace MapView
 
                             item2StartTime = item2Group.gpsInfos[0].time;
 
-                            item1Gpsinfos.Add(GroupType.REAR, item1Group);
-                            item2Gpsinfos.Add(GroupType.REAR, item2Group);
+                            item1Groups.Add(GroupType.REAR, item1Group);
+                            item2Groups.Add(GroupType.REAR, item2Group);
                         }
                     }
 
@@ -368,8 +368,8 @@ namespace MapView
                     item2.color = GetTraceColor(item2.traceRecordTimestamp);
                     item2.source = 1;
 
-                    item1.groups =  item1Gpsinfos;
-                    item2.groups = item2Gpsinfos;
+                    item1.groups =  item1Groups;
+                    item2.groups = item2Groups;
                     item2.originTraceId = trace.id;
 
                     // 两条子轨迹放入数组中
@@ -468,19 +468,19 @@ namespace MapView
             Hashtable tempGroups = new Hashtable();
             foreach (DictionaryEntry entry in trace.groups)
             {
-                Group target = (Group)entry.Value;
+                Group sourceGroup = (Group)entry.Value;
                 Group group = new Group()
                 {
-                    titles = target.titles,
-                    events = target.events,
-                    departureImg = target.departureImg
+                    titles = sourceGroup.titles,
+                    events = sourceGroup.events,
+                    departureImg = sourceGroup.departureImg
                 };
                 List<GpsInf> gpsInfoList = new List<GpsInf>();
-                for (int j = 0; j < target.gpsInfos.GetLength(0); j++)
+                for (int j = 0; j < sourceGroup.gpsInfos.GetLength(0); j++)
                 {
-                    if (target.gpsInfos[j].enable == true)
+                    if (sourceGroup.gpsInfos[j].enable == true)
                     {
-                        gpsInfoList.Add(target.gpsInfos[j]);
+                        gpsInfoList.Add(sourceGroup.gpsInfos[j]);
                     }
                 }
                 group.gpsInfos = gpsInfoList.ToArray();
@@ -495,10 +495,10 @@ namespace MapView
         /// </summary>
         /// <param name="trace"></param>
         /// <returns></returns>
-        int IsCrossDay(Trace trace)
+        int GetCrossDayIndex(Trace trace)
         {
             // 时间排序后的GPS集合
-            List<double> allGps = new List<double>();
+            List<double> gpsTimes = new List<double>();
             foreach (DictionaryEntry entry in trace.groups)
             {
                 if (entry.Key.Equals(GroupType.FRONT))
@@ -507,7 +507,7 @@ namespace MapView
                     for (int j = 0; j < gpsInfs.GetLength(0); j++)
                     {
                         double time = trace.traceRecordTimestamp + gpsInfs[j].time.TotalMilliseconds;
-                        allGps.Add(time);
+                        gpsTimes.Add(time);
                     }
                 }
 
@@ -517,25 +517,25 @@ namespace MapView
                     for (int j = 0; j < gpsInfs.GetLength(0); j++)
                     {
                         double time = trace.traceRecordTimestamp + gpsInfs[j].time.TotalMilliseconds;
-                        allGps.Add(time);
+                        gpsTimes.Add(time);
                     }
                 }
             }
 
             int index = -1;
-            if (allGps.Count == 0)
+            if (gpsTimes.Count == 0)
             {
                 return index;
             }
             DateTime date1 = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-            DateTime date2 = date1.AddMilliseconds(allGps[0]);
+            DateTime date2 = date1.AddMilliseconds(gpsTimes[0]);
 
             DateTime date3 = date2.AddDays(1).Date;//下一天的凌晨
             double timestamp = date3.ToUniversalTime().Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
 
-            for (int j = 0; j < allGps.Count - 1; j++)
+            for (int j = 0; j < gpsTimes.Count - 1; j++)
             {
-                if (allGps[j] > timestamp)
+                if (gpsTimes[j] > timestamp)
                 {
                     return j;
                 }

@@ -76,9 +76,9 @@ namespace VDR_Player
             this.Name = "About";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "About";
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.About_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.About_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.About_MouseUp);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -39,7 +39,7 @@ namespace VDR_Player
         }
 
 
-        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        private void About_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -54,7 +54,7 @@ namespace VDR_Player
             }
         }
 
-        private void Form1_MouseMove(object sender, MouseEventArgs e)
+        private void About_MouseMove(object sender, MouseEventArgs e)
         {
             if (mouse_hold)
             {
@@ -68,7 +68,7 @@ namespace VDR_Player
             }
         }
 
-        private void Form1_MouseUp(object sender, MouseEventArgs e)
+        private void About_MouseUp(object sender, MouseEventArgs e)
         {
             mouse_hold = false;
         }

@@ -406,8 +406,8 @@ namespace VDR_Player
 
             }
 
-            foreach (DirectoryInfo subFiles in dirInf.GetDirectories())
-                retList.AddRange(GetFolderVideosByEx(subFiles));
+            foreach (DirectoryInfo subDir in dirInf.GetDirectories())
+                retList.AddRange(GetFolderVideosByEx(subDir));
             return retList;
         }
         

@@ -16,7 +16,7 @@ namespace VDR_Player
         public void UpdateLan()
         {
             this.Text = GuiCfg.MainForm.ItemDic[GuiCfg.MainForm.ItemName.文件删除Dlg];
-            label_notify.Text = GuiCfg.FileDelect.Notify;
+            label_notify.Text = GuiCfg.FileDelete.Notify;
             button_OK.Text = GuiCfg.OK;
             button_cancel.Text = GuiCfg.Cancel;
 

@@ -200,17 +200,17 @@ namespace VDR_Player
             vlcControl_play.Parent.Left = 0;
             ((Control)vlcControl_play).Parent.Width = panel_playBkg.Width;
             ((Control)vlcControl_play).Parent.Height = panel_playBkg.Height - panel_playCtrl.Height;
-            float playerWindowFrame = (float)((Control)vlcControl_play).Width / (float)((Control)vlcControl_play).Height;
-            float videoFrame = (float)media_defaultWidth / (float)media_defaultHeight;
-            if (playerWindowFrame > videoFrame)
+            float playerAspectRatio = (float)((Control)vlcControl_play).Width / (float)((Control)vlcControl_play).Height;
+            float videoAspectRatio = (float)media_defaultWidth / (float)media_defaultHeight;
+            if (playerAspectRatio > videoAspectRatio)
             {
-                int formWidth = (int)(((Control)vlcControl_play).Height * videoFrame);
-                this.Width = formWidth + (this.Width - ((Control)vlcControl_play).Width);
+                int playerWidth = (int)(((Control)vlcControl_play).Height * videoAspectRatio);
+                this.Width = playerWidth + (this.Width - ((Control)vlcControl_play).Width);
             }
             else
             {
-                int formHeight = (int)(((Control)vlcControl_play).Width / videoFrame);
-                this.Height = formHeight + (this.Height - ((Control)vlcControl_play).Height);
+                int playerHeight = (int)(((Control)vlcControl_play).Width / videoAspectRatio);
+                this.Height = playerHeight + (this.Height - ((Control)vlcControl_play).Height);
             }
 
             orgPlayWinSize.Top = panel_playBkg.Top;
@@ -802,7 +802,7 @@ namespace VDR_Player
             mapIdMediaInfDic.Clear();
 
             int allFileCnt = 0;
-            int BackW_AllFileCnt = 0;
+            int doneFileCnt = 0;
             int percent = 0, lastPercent = 0;
 
             //计数
@@ -856,8 +856,8 @@ namespace VDR_Player
                         }
                     }
 
-                    BackW_AllFileCnt++;
-                    percent = BackW_AllFileCnt * 100 / allFileCnt;
+                    doneFileCnt++;
+                    percent = doneFileCnt * 100 / allFileCnt;
                     if (percent != lastPercent)
                     {
                         lastPercent = percent;
@@ -902,8 +902,8 @@ namespace VDR_Player
                         }
                     }
 
-                    BackW_AllFileCnt++;
-                    percent = BackW_AllFileCnt * 100 / allFileCnt;
+                    doneFileCnt++;
+                    percent = doneFileCnt * 100 / allFileCnt;
                     if (percent != lastPercent)
                     {
                         lastPercent = percent;
@@ -991,7 +991,7 @@ namespace VDR_Player
 
         public static byte[] GetByteImage(Drawing.Image img)
         {
-            byte[] resStm = null;
+            byte[] imageBytes = null;
             try
             {
                 if (img != null)
@@ -1000,9 +1000,9 @@ namespace VDR_Player
                     {
                         Drawing.Bitmap btp = new Drawing.Bitmap(img);
                         btp.Save(ms, ImageFormat.Png);
-                        resStm = new byte[ms.Length];
+                        imageBytes = new byte[ms.Length];
                         ms.Position = 0;
-                        ms.Read(resStm, 0, Convert.ToInt32(resStm.Length));
+                        ms.Read(imageBytes, 0, Convert.ToInt32(imageBytes.Length));
                     }
                 }
             }
@@ -1010,7 +1010,7 @@ namespace VDR_Player
             {
                 
             }
-            return resStm;
+            return imageBytes;
         }
         #endregion
     }

@@ -43,7 +43,7 @@ namespace VDR_Player
         private DC_Controls.PanelNF panel_main;
         private DC_Controls.PanelNF panel_media;
         private DC_Controls.PanelNF panel_accCurve;
-        private System.Windows.Forms.Timer timer_gn_ms;
+        private System.Windows.Forms.Timer timer_gn10ms;
         private DC_Button 常时录像;
         private DC_Button 照片;
         private DC_Button 停车录像;
@@ -359,7 +359,7 @@ namespace VDR_Player
         #region 私有方法
         public void StartAllTimer()
         {
-            timer_gn_ms.Start();
+            timer_gn10ms.Start();
             timer_gn100ms.Start();
             timer_2sec.Start();
         }
@@ -368,7 +368,7 @@ namespace VDR_Player
         {
             timer_2sec.Stop();
             timer_gn100ms.Stop();
-            timer_gn_ms.Stop();
+            timer_gn10ms.Stop();
         }
 
         public void UpdateLan()

@@ -18,17 +18,17 @@ namespace VDR_Player
 
         #region Do When Click
 
-        private void pictureBox_undo_Click(object sender, EventArgs e)
+        private void dC_Button_undo_Click(object sender, EventArgs e)
         {
             UndoClick?.Invoke(sender, e);
         }
 
-        private void pictureBox_winMax_Click(object sender, EventArgs e)
+        private void dC_Button_winMax_Click(object sender, EventArgs e)
         {
             WinMaxClick?.Invoke(sender, e);
         }
 
-        private void pictureBox_expHide_Click(object sender, EventArgs e)
+        private void dC_Button_expHide_Click(object sender, EventArgs e)
         {
             ExpHideClick?.Invoke(sender, e);
         }
@@ -227,13 +227,13 @@ namespace VDR_Player
         #endregion
 
         #region Panel View
-        private void Label_main_MouseEnter(object sender, EventArgs e)
+        private void Label_txt_MouseEnter(object sender, EventArgs e)
         {
             curActBkColor = LabelMouseEnterColor;
             Percent = Percent;
         }
 
-        private void Label_main_MouseLeave(object sender, EventArgs e)
+        private void Label_txt_MouseLeave(object sender, EventArgs e)
         {
             curActBkColor = LabelBackColor;
             Percent = Percent;
@@ -313,8 +313,8 @@ namespace VDR_Player
             this.label_txt.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label_txt.SizeChanged += new System.EventHandler(this.label_txt_SizeChanged);
             this.label_txt.Click += new System.EventHandler(this.label_txt_Click);
-            this.label_txt.MouseEnter += new System.EventHandler(this.Label_main_MouseEnter);
-            this.label_txt.MouseLeave += new System.EventHandler(this.Label_main_MouseLeave);
+            this.label_txt.MouseEnter += new System.EventHandler(this.Label_txt_MouseEnter);
+            this.label_txt.MouseLeave += new System.EventHandler(this.Label_txt_MouseLeave);
             // 
             // dC_Button_expHide
             // 
@@ -334,7 +334,7 @@ namespace VDR_Player
             this.dC_Button_expHide.Size = new System.Drawing.Size(26, 26);
             this.dC_Button_expHide.TabIndex = 2;
             this.dC_Button_expHide.TooltipInfo = "";
-            this.dC_Button_expHide.Click += new System.EventHandler(this.pictureBox_expHide_Click);
+            this.dC_Button_expHide.Click += new System.EventHandler(this.dC_Button_expHide_Click);
             // 
             // dC_Button_winMax
             // 
@@ -354,7 +354,7 @@ namespace VDR_Player
             this.dC_Button_winMax.Size = new System.Drawing.Size(26, 26);
             this.dC_Button_winMax.TabIndex = 2;
             this.dC_Button_winMax.TooltipInfo = "";
-            this.dC_Button_winMax.Click += new System.EventHandler(this.pictureBox_winMax_Click);
+            this.dC_Button_winMax.Click += new System.EventHandler(this.dC_Button_winMax_Click);
             // 
             // dC_Button_undo
             // 
@@ -374,7 +374,7 @@ namespace VDR_Player
             this.dC_Button_undo.Size = new System.Drawing.Size(26, 26);
             this.dC_Button_undo.TabIndex = 2;
             this.dC_Button_undo.TooltipInfo = "";
-            this.dC_Button_undo.Click += new System.EventHandler(this.pictureBox_undo_Click);
+            this.dC_Button_undo.Click += new System.EventHandler(this.dC_Button_undo_Click);
             // 
             // MButton
             // 

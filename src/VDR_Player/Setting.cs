@@ -192,11 +192,11 @@ namespace VDR_Player
 
             if (!visible)
             {
-                int hdet = panel_timeZoneSetting.Top - panel_dvrSetting.Top;
+                int heightDelta = panel_timeZoneSetting.Top - panel_dvrSetting.Top;
                 panel_timeZoneSetting.Top = panel_dvrSetting.Top;
-                panel_dvrLanSetting.Top -= hdet;
-                panel_wifiBaudSetting.Top -= hdet;
-                panel_wifiNetSetting.Top -= hdet;
+                panel_dvrLanSetting.Top -= heightDelta;
+                panel_wifiBaudSetting.Top -= heightDelta;
+                panel_wifiNetSetting.Top -= heightDelta;
             }
         }
 
@@ -222,22 +222,22 @@ namespace VDR_Player
             }
             else
             {
-                bool bPlut = true;
+                bool isPositive = true;
                 if (strVal.IndexOf("+") == 0)
                 {
-                    bPlut = true;
+                    isPositive = true;
                     strVal = strVal.Substring(1).Trim();
                 }
                 if (strVal.IndexOf("-") == 0)
                 {
-                    bPlut = false;
+                    isPositive = false;
                     strVal = strVal.Substring(1).Trim();
                 }
 
                 int h = Convert.ToInt32(strVal.Substring(0, strVal.IndexOf(":")).Trim());
                 int m = Convert.ToInt32(strVal.Substring(strVal.IndexOf(":") + 1).Trim());
                 totalMins = Math.Abs(h) * 60 + m;
-                if (!bPlut)
+                if (!isPositive)
                 {
                     totalMins = -totalMins;
                 }
@@ -260,36 +260,36 @@ namespace VDR_Player
                 while (sr.Peek() != -1)
                 {
                     string strLine = sr.ReadLine().Trim();
-                    bool isFresh = false;
+                    bool isSectionHeader = false;
                     switch (strLine)
                     {
                         case "[Time Zone(CN)]":
-                            isFresh = true;
+                            isSectionHeader = true;
                             infType = InfType.TimeZone_CN;
                             break;
                         case "[Time Zone(JA)]":
-                            isFresh = true;
+                            isSectionHeader = true;
                             infType = InfType.TimeZone_JA;
                             break;
                         case "[Time Zone(EN)]":
-                            isFresh = true;
+                            isSectionHeader = true;
                             infType = InfType.TimeZone_EN;
                             break;
                         case "[Vehicle Type(JA)]":
-                            isFresh = true;
+                            isSectionHeader = true;
                             infType = InfType.VehicleType_JA;
                             break;
                         case "[Vehicle Type(EN)]":
-                            isFresh = true;
+                            isSectionHeader = true;
                             infType = InfType.VehicleType_EN;
                             break;
                         case "[Language]":
-                            isFresh = true;
+                            isSectionHeader = true;
                             infType = InfType.Language;
                             break;
                     }
 
-                    if (isFresh)
+                    if (isSectionHeader)
                     {
                         continue;
                     }

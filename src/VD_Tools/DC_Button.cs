@@ -133,7 +133,7 @@ namespace VDR_Player
 
 
         [DefaultValue(ContentAlignment.MiddleCenter)]
-        public ContentAlignment TextAlin
+        public ContentAlignment TextAlign
         {
             get { return label1.TextAlign; }
             set { label1.TextAlign = value; }

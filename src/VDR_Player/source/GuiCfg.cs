@@ -1263,8 +1263,8 @@ namespace VDR_Player
         }
         #endregion class UnlockSetting
 
-        #region class FileDelect
-        public class FileDelect
+        #region class FileDelete
+        public class FileDelete
         {
             public static string Notify { get {
                     if (GuiCfg.CurLanType == LanType.English)
