@@ -102,16 +102,6 @@ namespace SharpKml.Dom
             writer.WriteEndElement();
         }
     }
-
-    /// <summary> constructed by SaveToKMx but never filled or written </summary>
-    public class LineString
-    {
-    }
-
-    /// <summary> constructed by SaveToKMx but never filled or written </summary>
-    public class CoordinateCollection
-    {
-    }
 }
 
 namespace SharpKml.Engine

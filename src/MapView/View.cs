@@ -258,18 +258,15 @@ namespace MapView
         /// <param name="traces"></param>
         public void AddTrace(Trace[] traces)
         {
-            List<long> vdrIdList = new List<long>();
             List<long> vdrRecordTimestampList = new List<long>();
             foreach (Trace trace in traces)
             {
-                vdrIdList.Add(trace.id);
                 vdrRecordTimestampList.Add(trace.traceRecordTimestamp);
                 if (!traceMap.ContainsKey(trace.id))
                 {
                     traceMap.Add(trace.id, trace);
                 }
             }
-            vdrIdList.Sort();
             vdrRecordTimestampList.Sort();
 
             if (firstTraceTime == -1 && vdrRecordTimestampList.Count > 0)
@@ -322,13 +319,13 @@ namespace MapView
                                 titles = temp.titles,
                                 events = temp.events,
                                 departureImg = temp.departureImg,
-                                gpsInfos = (temp.gpsInfos.ToList().Skip(0).Take(groupCutIndex + 0)).ToArray()
+                                gpsInfos = temp.gpsInfos.Take(groupCutIndex).ToArray()
                             };
                             Group item2Group = new Group()
                             {
                                 titles = temp.titles,
                                 events = temp.events,
-                                gpsInfos = (temp.gpsInfos.ToList().Skip(groupCutIndex - 1).Take(temp.gpsInfos.ToList().Count)).ToArray()
+                                gpsInfos = temp.gpsInfos.Skip(groupCutIndex - 1).ToArray()
                             };
 
                             item2StartTime = item2Group.gpsInfos[0].time;
@@ -345,13 +342,13 @@ namespace MapView
                                 titles = temp.titles,
                                 events = temp.events,
                                 departureImg = temp.departureImg,
-                                gpsInfos = (temp.gpsInfos.ToList().Skip(0).Take(groupCutIndex + 0)).ToArray()
+                                gpsInfos = temp.gpsInfos.Take(groupCutIndex).ToArray()
                             };
                             Group item2Group = new Group()
                             {
                                 titles = temp.titles,
                                 events = temp.events,
-                                gpsInfos = (temp.gpsInfos.ToList().Skip(groupCutIndex - 1).Take(temp.gpsInfos.ToList().Count)).ToArray()
+                                gpsInfos = temp.gpsInfos.Skip(groupCutIndex - 1).ToArray()
                             };
 
                             item2StartTime = item2Group.gpsInfos[0].time;
@@ -506,8 +503,7 @@ namespace MapView
                     GpsInf[] gpsInfs = ((Group)entry.Value).gpsInfos;
                     for (int j = 0; j < gpsInfs.GetLength(0); j++)
                     {
-                        double time = trace.traceRecordTimestamp + gpsInfs[j].time.TotalMilliseconds;
-                        gpsTimes.Add(time);
+                        gpsTimes.Add(trace.traceRecordTimestamp + gpsInfs[j].time.TotalMilliseconds);
                     }
                 }
 
@@ -516,8 +512,7 @@ namespace MapView
                     GpsInf[] gpsInfs = ((Group)entry.Value).gpsInfos;
                     for (int j = 0; j < gpsInfs.GetLength(0); j++)
                     {
-                        double time = trace.traceRecordTimestamp + gpsInfs[j].time.TotalMilliseconds;
-                        gpsTimes.Add(time);
+                        gpsTimes.Add(trace.traceRecordTimestamp + gpsInfs[j].time.TotalMilliseconds);
                     }
                 }
             }
@@ -563,7 +558,7 @@ namespace MapView
                     string[] idArray = ((string)entry.Value).Split(',');
                     for (int j = 0; j < idArray.GetLength(0); j++)
                     {
-                        _chromeBrowser.ExecuteScriptAsync(string.Format("removeTrace({0})", idArray[j].ToString()));
+                        _chromeBrowser.ExecuteScriptAsync(string.Format("removeTrace({0})", idArray[j]));
                     }
                     
                 }

@@ -235,7 +235,6 @@ namespace VDR_Player
                             {
                                 GpsInf inf = new GpsInf();
 
-                                byte[] bufferByms = new byte[4];
                                 inf.time = new TimeSpan(0, 0, 0, 0, 250 * count);
 
                                 stream.ReadUInt16();
@@ -267,8 +266,8 @@ namespace VDR_Player
                                 }
 
 
-                                inf.dir_latitute = (byte)stream.ReadByte();
-                                inf.dir_longitude = (byte)stream.ReadByte();
+                                inf.dir_latitute = stream.ReadByte();
+                                inf.dir_longitude = stream.ReadByte();
 
 
                                 temp = (UInt16)stream.ReadByte();
@@ -327,8 +326,7 @@ namespace VDR_Player
                 bool isRO = false;
                 try
                 {
-                    FileInfo _fi = new FileInfo(FileName);
-                    isRO = _fi.IsReadOnly;
+                    isRO = new FileInfo(FileName).IsReadOnly;
                 }
                 catch
                 { }

@@ -388,8 +388,7 @@ namespace VDR_Player
         public void LoadUnStdVideos()
         {
             UnStdVideoList.Clear();
-            DirectoryInfo DirInf = new DirectoryInfo(this.FolderPath);
-            UnStdVideoList = GetFolderVideosByEx(DirInf);
+            UnStdVideoList = GetFolderVideosByEx(new DirectoryInfo(this.FolderPath));
         }
         private List<FileInfo> GetFolderVideosByEx(DirectoryInfo dirInf)
         {

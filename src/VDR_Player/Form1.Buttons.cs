@@ -130,7 +130,7 @@ namespace VDR_Player
                 int s_end = 0;
                 int itemHeight = mdInfDemo.Height + 2;
 
-                int visiableCnt = (int)(panel_mediaList.Height / itemHeight);
+                int visiableCnt = panel_mediaList.Height / itemHeight;
                 if (MediaVScrollBarDic_Front[_curMediaType].Maximum <= 0)
                 {
                     s_end = MediaInfsDic_Front[_curMediaType].Count - 1;
@@ -141,9 +141,7 @@ namespace VDR_Player
                 }
                 else
                 {
-                    int _curValue = MediaVScrollBarDic_Front[_curMediaType].Value;
-                    int _maxValue = MediaVScrollBarDic_Front[_curMediaType].Maximum;
-                    s_start = (int)(MediaVScrollBarDic_Front[_curMediaType].Value / itemHeight) - 1;
+                    s_start = MediaVScrollBarDic_Front[_curMediaType].Value / itemHeight - 1;
                     if (s_start < 0)
                     {
                         s_start = 0;
@@ -168,7 +166,7 @@ namespace VDR_Player
                 int s_end = 0;
                 int itemHeight = mdInfDemo.Height + 2;
 
-                int visiableCnt = (int)(panel_mediaList.Height / itemHeight);
+                int visiableCnt = panel_mediaList.Height / itemHeight;
                 if (MediaVScrollBarDic_Rear[_curMediaType].Maximum <= 0)
                 {
                     s_end = MediaInfsDic_Rear[_curMediaType].Count - 1;
@@ -180,9 +178,7 @@ namespace VDR_Player
                 else
                 {
                     {
-                        int _curValue = MediaVScrollBarDic_Rear[_curMediaType].Value;
-                        int _maxValue = MediaVScrollBarDic_Rear[_curMediaType].Maximum;
-                        s_start = (int)(MediaVScrollBarDic_Rear[_curMediaType].Value / itemHeight) - 1;
+                        s_start = MediaVScrollBarDic_Rear[_curMediaType].Value / itemHeight - 1;
                         if (s_start < 0)
                         {
                             s_start = 0;
@@ -227,7 +223,7 @@ namespace VDR_Player
                 int s_end = 0;
                 int itemHeight = mdInfDemo.Height + 2;
 
-                int visiableCnt = (int)(panel_mediaList.Height / itemHeight);
+                int visiableCnt = panel_mediaList.Height / itemHeight;
                 if (MediaVScrollBarDic_Front[_curMediaType].Maximum <= 0)
                 {
                     s_end = MediaInfsDic_Front[_curMediaType].Count - 1;
@@ -238,9 +234,7 @@ namespace VDR_Player
                 }
                 else
                 {
-                    int _curValue = MediaVScrollBarDic_Front[_curMediaType].Value;
-                    int _maxValue = MediaVScrollBarDic_Front[_curMediaType].Maximum;
-                    s_start = (int)(MediaVScrollBarDic_Front[_curMediaType].Value / itemHeight) - 1;
+                    s_start = MediaVScrollBarDic_Front[_curMediaType].Value / itemHeight - 1;
                     if (s_start < 0)
                     {
                         s_start = 0;
@@ -264,7 +258,7 @@ namespace VDR_Player
                 int s_end = 0;
                 int itemHeight = mdInfDemo.Height + 2;
 
-                int visiableCnt = (int)(panel_mediaList.Height / itemHeight);
+                int visiableCnt = panel_mediaList.Height / itemHeight;
                 if (MediaVScrollBarDic_Rear[_curMediaType].Maximum <= 0)
                 {
                     s_end = MediaInfsDic_Rear[_curMediaType].Count - 1;
@@ -276,9 +270,7 @@ namespace VDR_Player
                 else
                 {
                     {
-                        int _curValue = MediaVScrollBarDic_Rear[_curMediaType].Value;
-                        int _maxValue = MediaVScrollBarDic_Rear[_curMediaType].Maximum;
-                        s_start = (int)(MediaVScrollBarDic_Rear[_curMediaType].Value / itemHeight) - 1;
+                        s_start = MediaVScrollBarDic_Rear[_curMediaType].Value / itemHeight - 1;
                         if (s_start < 0)
                         {
                             s_start = 0;
@@ -611,22 +603,22 @@ namespace VDR_Player
                 wtr.WriteLine(isPlaying == true ? "Play" : "Idle");
 
                 wtr.WriteLine("[BKG]");
-                wtr.WriteLine(panel_playBkg.Parent.Name.ToString());
+                wtr.WriteLine(panel_playBkg.Parent.Name);
                 wtr.WriteLine(panel_playBkg.Location.ToString());
                 wtr.WriteLine(panel_playBkg.Size.ToString());
 
                 wtr.WriteLine("[VLC]");
-                wtr.WriteLine(vlcControl_play.Parent.Name.ToString());
+                wtr.WriteLine(vlcControl_play.Parent.Name);
                 wtr.WriteLine(vlcControl_play.Location.ToString());
                 wtr.WriteLine(vlcControl_play.Size.ToString());
 
                 wtr.WriteLine("[VLC_Play]");
-                wtr.WriteLine(panel_vlcPlay.Parent.Name.ToString());
+                wtr.WriteLine(panel_vlcPlay.Parent.Name);
                 wtr.WriteLine(panel_vlcPlay.Location.ToString());
                 wtr.WriteLine(panel_vlcPlay.Size.ToString());
 
                 wtr.WriteLine("[CTRL]");
-                wtr.WriteLine(panel_playCtrl.Parent.Name.ToString());
+                wtr.WriteLine(panel_playCtrl.Parent.Name);
                 wtr.WriteLine(panel_playCtrl.Location.ToString());
                 wtr.WriteLine(panel_playCtrl.Size.ToString());
 
@@ -647,7 +639,6 @@ namespace VDR_Player
         #region 按键功能--视频控制
         private void VLC_Init()
         {
-            string plugin_directory = System.Environment.CurrentDirectory + "\\plugins\\";
             videoPlay_timeInf = "00:00:00 / 00:00:00";
         }
 

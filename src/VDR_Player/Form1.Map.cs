@@ -69,8 +69,7 @@ namespace VDR_Player
                 List<MapView.Event> listEvent = new List<MapView.Event>();
                 Hashtable eventTitle = new Hashtable(); //Event用タイトル
 
-                string str = "";
-                str = GetVideoTypeDisp(LanType.Japanese, mdt) + "<br><br><br>" + GetVideoDateTime(LanType.Japanese, dvrFile.LogTime);
+                string str = GetVideoTypeDisp(LanType.Japanese, mdt) + "<br><br><br>" + GetVideoDateTime(LanType.Japanese, dvrFile.LogTime);
                 eventTitle.Add(MapView.Language.JAPANESE, str);
                 str = GetVideoTypeDisp(LanType.English, mdt) + "<br><br><br>" + GetVideoDateTime(LanType.English, dvrFile.LogTime);
                 eventTitle.Add(MapView.Language.ENGLISH, str);

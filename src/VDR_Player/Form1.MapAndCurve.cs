@@ -198,19 +198,19 @@ namespace VDR_Player
             //黑底充满
             vlcControl_play.Parent.Top = 0;
             vlcControl_play.Parent.Left = 0;
-            ((Control)vlcControl_play).Parent.Width = panel_playBkg.Width;
-            ((Control)vlcControl_play).Parent.Height = panel_playBkg.Height - panel_playCtrl.Height;
-            float playerAspectRatio = (float)((Control)vlcControl_play).Width / (float)((Control)vlcControl_play).Height;
+            vlcControl_play.Parent.Width = panel_playBkg.Width;
+            vlcControl_play.Parent.Height = panel_playBkg.Height - panel_playCtrl.Height;
+            float playerAspectRatio = (float)vlcControl_play.Width / (float)vlcControl_play.Height;
             float videoAspectRatio = (float)media_defaultWidth / (float)media_defaultHeight;
             if (playerAspectRatio > videoAspectRatio)
             {
-                int playerWidth = (int)(((Control)vlcControl_play).Height * videoAspectRatio);
-                this.Width = playerWidth + (this.Width - ((Control)vlcControl_play).Width);
+                int playerWidth = (int)(vlcControl_play.Height * videoAspectRatio);
+                this.Width = playerWidth + (this.Width - vlcControl_play.Width);
             }
             else
             {
-                int playerHeight = (int)(((Control)vlcControl_play).Width / videoAspectRatio);
-                this.Height = playerHeight + (this.Height - ((Control)vlcControl_play).Height);
+                int playerHeight = (int)(vlcControl_play.Width / videoAspectRatio);
+                this.Height = playerHeight + (this.Height - vlcControl_play.Height);
             }
 
             orgPlayWinSize.Top = panel_playBkg.Top;
@@ -594,8 +594,7 @@ namespace VDR_Player
                     string regValueStr = null;
                     if (baseKey != null)
                     {
-                        var arr = baseKey.GetValueNames();
-                        foreach (var str in arr)
+                        foreach (var str in baseKey.GetValueNames())
                         {
                             if (strValueName == str)
                             {
@@ -1002,7 +1001,7 @@ namespace VDR_Player
                         btp.Save(ms, ImageFormat.Png);
                         imageBytes = new byte[ms.Length];
                         ms.Position = 0;
-                        ms.Read(imageBytes, 0, Convert.ToInt32(imageBytes.Length));
+                        ms.Read(imageBytes, 0, imageBytes.Length);
                     }
                 }
             }

@@ -24,8 +24,6 @@ namespace VDR_Player
             try
             {
                 var doc = new SharpKml.Dom.Document();
-                var lineString = new LineString();
-                var vCollection = new CoordinateCollection();
 
                 for (int i = 0; i < GpsInfList.Count; i++)
                 {
@@ -73,8 +71,6 @@ namespace VDR_Player
             try
             {
                 var doc = new SharpKml.Dom.Document();
-                var lineString = new LineString();
-                var vCollection = new CoordinateCollection();
 
                 for (int i = 0; i < GpsInfList.Count; i++)
                 {
