@@ -235,7 +235,7 @@ namespace VDR_Player
                             {
                                 GpsInf inf = new GpsInf();
 
-                                inf.time = new TimeSpan(0, 0, 0, 0, 250 * count);
+                                inf.time = new TimeSpan(0, 0, 0, 0, MapView.Config.gpsTimeInterval * count);
 
                                 stream.ReadUInt16();
 

@@ -108,12 +108,12 @@ namespace VDR_Player
                         if (gInf.enable || (GuiCfg.enGpsFormatShowMap && gInf.format))//显示有效数据和定位数据
                         {
                             float x = (float)i / length_ms;
-                            x = x * 250 * (panel_spdAccCrv.Width - 2) + 1;
+                            x = x * MapView.Config.gpsTimeInterval * (panel_spdAccCrv.Width - 2) + 1;
 
                             if (i > 0)
                             {
                                 float preX = (float)(i - 1) / length_ms;
-                                preX = preX * 250 * (panel_spdAccCrv.Width - 2) + 1;
+                                preX = preX * MapView.Config.gpsTimeInterval * (panel_spdAccCrv.Width - 2) + 1;
 
                                 var preGpsInf = curPlayMediaInf.dvrFile.GpsInfList[i - 1];
                                 g.DrawLine(pen_accx, preX, 1 + ((panel_spdAccCrv.Height - 2) / 2) - preGpsInf.acc_x * ((panel_spdAccCrv.Height - 2) / 2) / 3, x, 1 + ((panel_spdAccCrv.Height - 2) / 2) - gInf.acc_x * ((panel_spdAccCrv.Height - 2) / 2) / 3);

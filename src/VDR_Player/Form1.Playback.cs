@@ -360,7 +360,7 @@ namespace VDR_Player
         {
             try
             {
-                int showLocation = (int)(time_ms / 250);
+                int showLocation = (int)(time_ms / MapView.Config.gpsTimeInterval);
 
                 if (curPlayMediaInf != null)
                 {
