@@ -112,7 +112,7 @@ namespace MapView
         }
 
         /// <summary>
-        /// 设置语言，目前支持两种语言，中文(CHINESE)，日文(JAPANESE)
+        /// 设置语言，目前支持两种语言，日文(JAPANESE)，英文(ENGLISH)
         /// </summary>
         /// <param name="language">要设置的语言</param>
         /// <returns></returns>

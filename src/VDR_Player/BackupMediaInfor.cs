@@ -9,7 +9,7 @@ namespace VDR_Player
     [DefaultEvent("Click")]
     public class BackupMediaInfor : UserControl
     {
-        // [添加] 器件属性
+        // 器件属性
         // 相关视频影像信息
         public DVR_File dvrFile; 
 
@@ -54,7 +54,7 @@ namespace VDR_Player
             }
         }
 
-        // [添加] 器件的基本属性
+        // 器件的基本属性
         /// <summary>
         /// 获取或设置视频文件
         /// </summary>
@@ -68,7 +68,7 @@ namespace VDR_Player
             }
         }
 
-        // [添加] 设置和获取文件路径
+        // 设置和获取文件路径
         public string MediaPath
         {
             get { return label_path.Text; }
@@ -78,7 +78,7 @@ namespace VDR_Player
             }
         }
 
-        // [添加] 获取或设置视频类型
+        // 获取或设置视频类型
         public string MediaType
         {
             get { return label_vedioType.Text; }

@@ -349,10 +349,6 @@ namespace VDR_Player
         private GpsInf map_lastSetCarPos = new GpsInf();
         #endregion
 
-        #region GPS绘图
-        // 记录是否进行PictureBox中图片刷新
-        #endregion
-
         #endregion
 
 
