@@ -115,6 +115,12 @@ namespace VDR_Player.Tests
                 }
                 Assert.Equal(new Size(2, 2), normal[2].Thumbnail.Size);
                 Assert.Equal(new Size(8, 8), inf.mediaListDic[MediaType.Static][0].Thumbnail.Size);
+
+                // a broken picture has no thumbnail and is left closed
+                var broken = new DVR_File(card.AddFile("PICTURE", "20240102000000_Front.jpg"), MediaType.Static);
+                broken.UpdateThumbmail();
+                Assert.Null(broken.Thumbnail);
+                File.Open(broken.FileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -67,6 +68,22 @@ namespace VDR_Player.Tests
             finally
             {
                 SetProgramForm1(null);
+            }
+        }
+
+        [Fact]
+        public void BrokenZoomSnapshotIsLeftClosed()
+        {
+            string snapshot = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllBytes(snapshot, new byte[16]);
+                Assert.ThrowsAny<ArgumentException>(() => Form1.GetImage(snapshot));
+                File.Open(snapshot, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            }
+            finally
+            {
+                File.Delete(snapshot);
             }
         }
 

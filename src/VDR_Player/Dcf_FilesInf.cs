@@ -293,6 +293,7 @@ namespace VDR_Player
                 //  读取第一层目录文件夹
                 //
                 foreach (DirectoryInfo topFolderInf in DirInf.GetDirectories())
+                try
                 {
                     if (topFolderNameRvDic.ContainsKey(topFolderInf.Name))
                     {
@@ -373,6 +374,7 @@ namespace VDR_Player
                         }
                     }
                 }
+                catch { }
             }
             catch { }
 

@@ -208,9 +208,13 @@ namespace VDR_Player {
                 FileName = Form1.ffmpegExePath,
                 Arguments = arguments
             };
-            Process process = new Process() { StartInfo = startInfo };
-            process.Start();
-            process.WaitForExit(5000);
+            using (Process process = new Process() { StartInfo = startInfo }) {
+                process.Start();
+                if (!process.WaitForExit(5000)) {
+                    process.Kill();
+                    process.WaitForExit();
+                }
+            }
 
             Image image = LoadImage(thumbnailTempFile);
             if (File.Exists(thumbnailTempFile)) {
@@ -223,13 +227,13 @@ namespace VDR_Player {
             Image img = null;
             try {
                 if (File.Exists(file)) {
-                    Stream stream = File.Open(file, FileMode.Open, FileAccess.Read);
-                    if (stream.Length > 0) {
-                        using (Image streamImg = Image.FromStream(stream)) {
-                            img = new Bitmap(streamImg);
+                    using (Stream stream = File.Open(file, FileMode.Open, FileAccess.Read)) {
+                        if (stream.Length > 0) {
+                            using (Image streamImg = Image.FromStream(stream)) {
+                                img = new Bitmap(streamImg);
+                            }
                         }
                     }
-                    stream.Close();
                     return img;
                 }
             } catch {
@@ -277,7 +281,7 @@ namespace VDR_Player {
             if (width <= 0 || height <= 0) {
                 return null;
             }
-            if (yuvDatas == null || (long)width * height > yuvDatas.Length) {
+            if (yuvDatas == null || 2L * width * height > yuvDatas.Length) {
                 return null;
             }
             try {

@@ -530,16 +530,16 @@ namespace VDR_Player
         public static Image GetImage(string imageFile)
         {
             Image img = null;
-            Stream s = File.Open(imageFile, FileMode.Open);
-            if (s.Length > 0)
+            using (Stream s = File.Open(imageFile, FileMode.Open))
             {
-                using (Image streamImg = Image.FromStream(s))
+                if (s.Length > 0)
                 {
-                    img = new Bitmap(streamImg);
+                    using (Image streamImg = Image.FromStream(s))
+                    {
+                        img = new Bitmap(streamImg);
+                    }
                 }
             }
-
-            s.Close();
 
             return img;
         }
@@ -893,7 +893,10 @@ namespace VDR_Player
             try
             {
                 FileInfo destFile = new FileInfo(dest);
-                vlcControl_play.VlcMediaPlayer.TakeSnapshot(destFile);
+                if (!vlcControl_play.VlcMediaPlayer.TakeSnapshot(destFile) || !File.Exists(dest))
+                {
+                    throw new IOException(dest);
+                }
 
                 if(isVideo)
                 {
@@ -905,7 +908,11 @@ namespace VDR_Player
             }
             catch
             {
-                
+                GuiCfg.MainForm.ShowDlg_SnapshotFailed();
+                if(isVideo)
+                {
+                    vlcControl_play.SetPause(false);
+                }
             }
         }
 

@@ -909,6 +909,7 @@ namespace VDR_Player
             g.RotateTransform(angle);
             g.TranslateTransform(-centerX, -centerY);
             g.DrawImage(image, new PointF(0f, 0f));
+            g.Dispose();
             return rotated;
         }
         #endregion

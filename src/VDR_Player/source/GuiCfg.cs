@@ -656,6 +656,20 @@ namespace VDR_Player
                          "再生", MessageBoxButtons.OK, MessageBoxIcon.None);
                 }
             }
+
+            public static void ShowDlg_SnapshotFailed()
+            {
+                if (GuiCfg.CurLanType == LanType.English)
+                {
+                    GuiCfg.userShowDlg.ShowDlg("The screen shot could not be saved.",
+                         ItemDic[ItemName.快照], MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+                else
+                {
+                    GuiCfg.userShowDlg.ShowDlg("画面を保存できませんでした。",
+                         ItemDic[ItemName.快照], MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
             #endregion UI text
         }
         #endregion class MainForm 
