@@ -48,9 +48,9 @@ namespace VDR_Player.Tests
             return (long)(local.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
         }
 
-        static Trace DayTrace(long id, DateTime start)
+        static Trace DayTrace(long id, DateTime start, float latitude = 35.65f)
         {
-            var group = new Group { gpsInfos = new[] { TestCard.Point(35.65f, 139.74f) }, events = new Event[0] };
+            var group = new Group { gpsInfos = new[] { TestCard.Point(latitude, 139.74f) }, events = new Event[0] };
             return new Trace { id = id, traceRecordTimestamp = Ms(start), groups = new Hashtable { { GroupType.FRONT, group } } };
         }
 
@@ -154,6 +154,26 @@ namespace VDR_Player.Tests
             Assert.Equal(new[] { "2", "0" }, LastAddTrace(browser).Select(ColorOf));
             view.AddTrace(new[] { DayTrace(5, day0.AddDays(2)) });
             Assert.Equal(new[] { "6" }, LastAddTrace(browser).Select(ColorOf));
+        }
+
+        [Fact]
+        public void CarIsPlacedOnTheTraceNowAddedUnderARemovedId()
+        {
+            var day0 = new DateTime(2024, 5, 1, 10, 0, 0);
+            var view = NewView(out var browser);
+            Func<string> lastCar = () => { lock (browser.Scripts) return browser.Scripts.Last(x => x.StartsWith("setCarMarker(")); };
+
+            view.AddTrace(new[] { DayTrace(0, day0) });
+            view.RemoveTrace(0);
+            view.AddTrace(new[] { DayTrace(0, day0, 34.5f) });
+            view.SetObj(0, 0, true);
+            Assert.StartsWith("setCarMarker(34.5, ", lastCar());
+
+            // as Form1 reloads a card: all removed, ids counted from 0 again
+            view.RemoveAllTrace();
+            view.AddTrace(new[] { DayTrace(0, day0, 33.5f) });
+            view.SetObj(0, 0, true);
+            Assert.StartsWith("setCarMarker(33.5, ", lastCar());
         }
     }
 }

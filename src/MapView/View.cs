@@ -565,6 +565,7 @@ namespace MapView
             }
 
             subTraceIdMap.Remove(traceId);
+            traceMap.Remove(traceId);
 
             firstTraceTime = -1;
         }
@@ -583,6 +584,7 @@ namespace MapView
         public void RemoveAllTrace()
         {
             firstTraceTime = -1;
+            traceMap.Clear();
             _chromeBrowser.ExecuteScriptAsync(string.Format("removeAllTrace()"));
         }
 

@@ -139,7 +139,14 @@ namespace VDR_Player
                 {
                     dvrFile.GpsInfList.Clear();
                 }
-            }catch{ }
+            }
+            catch
+            {
+                if (!(mdInf.Active))
+                {
+                    dvrFile.GpsInfList.Clear();
+                }
+            }
         }
 
         /// <summary>
@@ -294,6 +301,7 @@ namespace VDR_Player
             //事件標記
             FileStream fs = new FileStream(string.Format(@"{0}\assets\Event.png", Application.StartupPath), FileMode.Open, FileAccess.Read);
             byte[] image = new BinaryReader(fs).ReadBytes((int)fs.Length);
+            fs.Close();
 
             List<MapView.Event> listEvent1 = new List<MapView.Event>();
             Hashtable eventTitle1 = new Hashtable(); //Event用タイトル
@@ -354,6 +362,7 @@ namespace VDR_Player
             //事件標記
             FileStream fs3 = new FileStream(string.Format(@"{0}\assets\Event.png", Application.StartupPath), FileMode.Open, FileAccess.Read);
             byte[] image2 = new BinaryReader(fs3).ReadBytes((int)fs3.Length);
+            fs3.Close();
 
             List<MapView.Event> listEvent2 = new List<MapView.Event>();
             Hashtable eventTitle2 = new Hashtable(); //Event用タイトル

@@ -999,6 +999,7 @@ namespace VDR_Player
                     {
                         Drawing.Bitmap btp = new Drawing.Bitmap(img);
                         btp.Save(ms, ImageFormat.Png);
+                        btp.Dispose();
                         imageBytes = new byte[ms.Length];
                         ms.Position = 0;
                         ms.Read(imageBytes, 0, imageBytes.Length);
