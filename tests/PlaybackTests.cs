@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -102,6 +103,22 @@ namespace VDR_Player.Tests
                 Assert.Equal("", Get<TextBox>(form1, "textBox_speed").Text);
                 Assert.Equal(lon + " ---  " + lat + " ---", Get<Label>(form1, "label_mapLocation").Text);
             }
+        }
+
+        [Fact]
+        public void CurveBackgroundIsAsLargeAsTheCurveBox()
+        {
+            var form1 = (Form1)FormatterServices.GetUninitializedObject(typeof(Form1));
+            GC.SuppressFinalize(form1);
+            // the designer's sizes: the curve box inside the taller curve panel
+            var curve = new PictureBox { Size = new Size(652, 120) };
+            Set(form1, "panel_spdAccCrv", curve);
+            Set(form1, "panel_accCurve", new DC_Controls.PanelNF { Size = new Size(718, 170) });
+            Set(form1, "panel_main", new DC_Controls.PanelNF());
+            Set(form1, "drawPosList", Activator.CreateInstance(typeof(Form1).GetField("drawPosList", Any).FieldType));
+
+            Call(form1, "DrawSpdAccInit", true);
+            Assert.Equal(curve.Size, curve.BackgroundImage.Size);
         }
 
         /// <summary>Properties.Settings.Default.LastVol (Settings is internal).</summary>

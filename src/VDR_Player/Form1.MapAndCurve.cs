@@ -37,7 +37,7 @@ namespace VDR_Player
                 if (panel_spdAccCrv.Width <= 0 | panel_spdAccCrv.Height <= 0)
                     return;
 
-                curGpsBackImg = new Drawing.Bitmap(panel_spdAccCrv.Width, panel_accCurve.Height);
+                curGpsBackImg = new Drawing.Bitmap(panel_spdAccCrv.Width, panel_spdAccCrv.Height);
                 var g = Drawing.Graphics.FromImage(curGpsBackImg);
                 g.Clear(panel_main.BackColor);
 
@@ -61,6 +61,7 @@ namespace VDR_Player
                 }
 
                 gps_curShowItem = 0;
+                g.Dispose();
                 panel_spdAccCrv.BackgroundImage = curGpsBackImg;
             }
             catch
@@ -86,7 +87,10 @@ namespace VDR_Player
 
             g.SmoothingMode = SmoothingMode.Default;
             if (length_ms <= 0)
+            {
+                g.Dispose();
                 return;
+            }
 
             //画笔初始化
             Drawing.Pen pen_accx = new Drawing.Pen(label_accColor_x.BackColor, 1);
@@ -127,7 +131,14 @@ namespace VDR_Player
             }
 
             //更新当前显示
-            panel_spdAccCrv.CreateGraphics().DrawImage(curGpsBackImg, 0, 0, curGpsBackImg.Width, curGpsBackImg.Height);
+            using (var panelGraphics = panel_spdAccCrv.CreateGraphics())
+            {
+                panelGraphics.DrawImage(curGpsBackImg, 0, 0, curGpsBackImg.Width, curGpsBackImg.Height);
+            }
+            foreach (IDisposable drawTool in new IDisposable[] { g, pen_accx, pen_accy, pen_accz, pen_speed, brush_accx, brush_accy, brush_accz, brush_speed })
+            {
+                drawTool.Dispose();
+            }
         }
 
         private void Panel_spdAccCrv_Paint(object sender, PaintEventArgs e)

@@ -886,6 +886,7 @@ namespace VDR_Player
             Graphics g = panel_accCurve.CreateGraphics();
             g.Clear(panel.BackColor);
             g.DrawRectangle(GuiCfg.MainForm.blockSideRecPen, 0, 0, panel.Width - 1, panel.Height - 1);
+            g.Dispose();
         }
         #endregion
 
