@@ -175,5 +175,18 @@ namespace VDR_Player.Tests
             view.SetObj(0, 0, true);
             Assert.StartsWith("setCarMarker(33.5, ", lastCar());
         }
+
+        [Fact]
+        public void MapTitleBarNarrowerThanItsButtonsKeepsWorking()
+        {
+            using (var title = new MButton())
+            {
+                title.Width = 298;
+                title.Percent = 50;
+                title.Width = 40;
+                title.Percent = 60;
+                Assert.Equal(60, title.Percent);
+            }
+        }
     }
 }

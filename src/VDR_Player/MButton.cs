@@ -178,16 +178,21 @@ namespace VDR_Player
 
         void InitImage()
         {
-            if (this.Width <= 0 || this.Height <= 0) return;
+            if (label_txt.Width <= 0 || label_txt.Height <= 0) return;
 
+            Bitmap oldImg = bkImg;
             bkImg = new Bitmap(label_txt.Width, label_txt.Height);
             Graphics g = Graphics.FromImage(bkImg);
 
             g.Clear(Color.Transparent);
+            bkBrush?.Dispose();
+            pgBrush?.Dispose();
             bkBrush = new SolidBrush(curActBkColor);
             pgBrush = new SolidBrush(ProgressColor);
             g.FillRectangle(bkBrush, 0, 0, label_txt.Width, label_txt.Height);
+            g.Dispose();
             this.label_txt.Image = bkImg;
+            oldImg?.Dispose();
 
             this.BackColor = System.Drawing.Color.Transparent;
             this.Refresh();
@@ -207,15 +212,18 @@ namespace VDR_Player
 
                 Graphics g = Graphics.FromImage(bkImg);
                 g.Clear(Color.Transparent);
+                bkBrush?.Dispose();
                 bkBrush = new SolidBrush(curActBkColor);
                 g.FillRectangle(bkBrush, 0, 0, label_txt.Width, label_txt.Height);
 
+                pgBrush?.Dispose();
                 pgBrush = new SolidBrush(ProgressColor);
                 int width = _percent * (label_txt.Width - 4) / 100;
 
                 this.BackColor = System.Drawing.Color.Transparent;
              
                 g.FillRectangle(pgBrush, 2, 2, width, label_txt.Height - 4);
+                g.Dispose();
                 this.label_txt.Image = bkImg;
                 label_txt.Refresh();
             }

@@ -209,7 +209,10 @@ namespace VDR_Player
 
             g.Clear(BackColor);
 
-            g.DrawRectangle(new Pen(SideRecColor), 0, 0, Width - 1, Height - 1);
+            using (Pen sidePen = new Pen(SideRecColor))
+            {
+                g.DrawRectangle(sidePen, 0, 0, Width - 1, Height - 1);
+            }
         }
 
         #region // 压缩选择控制
